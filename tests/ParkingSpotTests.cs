@@ -17,24 +17,10 @@ public class ParkingSpotTests
         return game;
     }
 
-    static ParkingSpot Parking(float speed, params Vector3[] sensors)
-    {
-        GameObject.ClearScene();
-        GameObject spot = new GameObject("ParkingSpot");
-        spot.AddComponent<BoxCollider>().size = new Vector3(4, 3, 12);
-        ParkingSpot parkingSpot = spot.AddComponent<ParkingSpot>();
-        new GameObject("trailer") { tag = "trailer" }.AddComponent<Rigidbody>().velocity = new Vector3(0, 0, speed);
-        foreach (Vector3 point in sensors)
-            new GameObject("sensor") { tag = "sensor" }.transform.position = point;
-        new GameObject("game") { tag = "game" }.AddComponent<Game>();
-        spot.SendMessage("Start");
-        return parkingSpot;
-    }
-
     [Fact]
     public void AStillTrailerWithFiveSensorsInsideIsParked()
     {
-        Assert.True(Update(Parking(0f, [.. fiveInside, outside]), false).trailerParked);
+        Assert.True(Update(Scenes.Parking(0f, [.. fiveInside, outside]), false).trailerParked);
     }
 
     [Theory]
@@ -42,13 +28,13 @@ public class ParkingSpotTests
     [InlineData(0.2f, 5)]
     public void FourSensorsInsideOrAMovingTrailerClearTheFlag(float speed, int inside)
     {
-        Assert.False(Update(Parking(speed, [.. fiveInside[..inside], outside]), true).trailerParked);
+        Assert.False(Update(Scenes.Parking(speed, [.. fiveInside[..inside], outside]), true).trailerParked);
     }
 
     [Fact]
     public void WithNoTrailerTheFlagStaysAsItWas()
     {
-        ParkingSpot spot = Parking(0f, outside);
+        ParkingSpot spot = Scenes.Parking(0f, outside);
         GameObject.FindGameObjectWithTag("trailer").SetActive(false);
         Assert.True(Update(spot, true).trailerParked);
     }
