@@ -43,6 +43,7 @@ public static class Scenes
         menu.buttonLevelSelectionRect = new Rect(40, 160, 280, 80);
         menu.buttonLevelSelectionRect2 = new Rect(40, 260, 280, 80);
         menu.buttonOptionsRect = new Rect(40, 360, 280, 80);
+        menu.buttonHelpRect = new Rect(40, 460, 280, 80);
         menu.buttonQuitRect = new Rect(40, 560, 280, 80);
         menu.buttonFreeGamesRect = new Rect(40, 660, 280, 80);
         menu.buttonMusicRect = new Rect(820, 160, 180, 80);

@@ -283,6 +283,13 @@ public class MainMenu : MonoBehaviour {
                 bgOptions.gameObject.SetActive(true);
                 optionsOn = true;
             }
+            if (GUI.Button(buttonHelpRect, string.Empty, buttonHelpStyle)) {
+                //Sound
+                audio.Play();
+
+                bgTexture.texture = helpBG;
+                helpOn = true;
+            }
 			// Opens the social page in the external browser. There is no click sound and no screen
 			// change.
 			if(GUI.Button(buttonFreeGamesRect, string.Empty, buttonFreeGamesStyle)){

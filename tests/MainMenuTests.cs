@@ -102,6 +102,21 @@ public class MainMenuTests : IDisposable
     }
 
     [Fact]
+    public void HelpOpensItsPageWithTheBusHiddenAndBackClosesIt()
+    {
+        MainMenu menu = Scenes.Menu(1024, 768);
+        Click(menu, menu.buttonHelpRect);
+        Assert.True(menu.helpOn);
+        Assert.False(menu.busVehicle.activeSelf);
+        Assert.Same(menu.helpBG, menu.bgTexture.texture);
+
+        Click(menu, menu.buttonBackRect);
+        Assert.False(menu.helpOn);
+        Assert.True(menu.busVehicle.activeSelf);
+        Assert.Same(menu.bg, menu.bgTexture.texture);
+    }
+
+    [Fact]
     public void FreeGamesOpensTheSocialPageAndQuitQuits()
     {
         MainMenu menu = Scenes.Menu(1024, 768);
