@@ -522,7 +522,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(10);
@@ -541,7 +541,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(11);
@@ -560,7 +560,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(12);
@@ -579,7 +579,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(13);
@@ -598,7 +598,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(14);
@@ -617,7 +617,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(15);
@@ -636,7 +636,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(16);
@@ -655,7 +655,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(17);
@@ -674,7 +674,7 @@ public class MainMenu : MonoBehaviour {
 				
 				// Turn off score background
 				bgScore.gameObject.SetActive(false);
-				scoreOn = false;
+				scoreOn2 = false;
 				// Close this menu
 				// Load new content
 				LoadLevel(18);

@@ -71,6 +71,7 @@ public class MainMenuTests : IDisposable
         Click(menu, second ? menu.buttonLevelSelectionRect2 : menu.buttonLevelSelectionRect);
         Click(menu, (Rect)typeof(MainMenu).GetField("buttonMission" + mission + "Rect").GetValue(menu));
         Assert.Equal(loads, menu.isLoadNextLevel);
+        Assert.Equal(!loads, menu.scoreOn || menu.scoreOn2);
         Assert.Equal(loads, output.ToString().Contains("[level] level " + mission + " is asked for"));
         Assert.Equal(!loads, menu.audio.isPlaying);
         Assert.Equal(loads, menu.bgLoadNextLevel.gameObject.activeSelf);
